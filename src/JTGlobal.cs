@@ -2,9 +2,9 @@ namespace OBVIRA.Global
 {
     public class JTGlobal
     {
-        public static bool IsLogin = true;
-        public static int curUser = 1;
-        public static bool isSuper = true;
+        public static bool IsLogin = false;
+        public static int curUser = 0;
+        public static bool isSuper = false;
         public static bool isSelect = true;
         public static int selectOrder = 15;
         public static string TrueName = "<true-name>";
